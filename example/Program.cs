@@ -15,18 +15,19 @@ GameObject make(string name)
 	objects.Add(new GameObject(name));
 	return objects[^1];
 }
-T item<T>(string name, int price, params string[] children) where T : ShopItem, new()
+GameObject item<T>(string name, int price, params string[] children) where T : ShopItem, new()
 {
 	var gameObject = make(name);
 	foreach (var child in children) new GameObject(child).transform.SetParent(gameObject.transform);
 	var shopItem = gameObject.AddComponent<T>();
 	shopItem.itemName = name;
 	shopItem.price = price;
-	return (T)(shop[name] = shopItem);
+	shop[name] = shopItem;
+	return gameObject;
 }
 void pack<T>(string productId) where T : PurchasedCallback, new() => products[productId] = make(productId).AddComponent<T>();
 
-var cards = new[] { "ch115", "ch116", "ch117" }.Select((name, i) => item<CharacterShopItem>(name, 100 * (i + 1), "Gems", "Lock", "SelectedStar").gameObject).ToArray();
+var cards = new[] { "ch115", "ch116", "ch117" }.Select((name, i) => item<CharacterShopItem>(name, 100 * (i + 1), "Gems", "Lock", "SelectedStar")).ToArray();
 item<LocationShopItem>("forest", 100, "Price", "Lock");
 item<LocationShopItem>("volcano", 500, "Price", "Lock");
 var characterPack = make("characters").AddComponent<CharacterPackPurchaser>();
